@@ -108,3 +108,10 @@ namespace DocGeneClassLib1
         }
     }
 }
+
+namespace DocGeneClassLib1
+{
+    public enum PathFileDataType { DRIVE, DIR, FILE }
+
+    public enum WriteMode { }
+}

@@ -41,6 +41,13 @@ namespace DocGeneClassLib1
 			public bool sVisible;
 			public bool sExpand;
 		}
+		public struct DriveNodeStruct
+		{
+			public TreeNode driveNode;
+			public ArrayList expandNodeList;
+			public ArrayList CheckOnNodeList;
+			public bool RewriteNeed;
+		}
 		private delegate IEnumerable<string> MyMethodInvoker(string s1, string s2 = "*");
 		public ArrayList driveInfo;
 		public TreeNodeCollection currentNodeCollection;
@@ -611,11 +618,11 @@ namespace DocGeneClassLib1
 				return;
 			}
 			// Iterating backwards keeps RemoveAt from shifting unvisited nodes; nodes whose text
-			// lacks a trailing "\" are files and are removed. An empty node text makes Substring
-			// throw.
+			// lacks a trailing "\" are files and are removed; a drive root stays even where it is
+			// named "/". An empty node text makes Substring throw.
 			for (int ii = TrNdCol.Count - 1; ii >= 0; ii--)
 			{
-				if (TrNdCol[ii].Text.Substring(TrNdCol[ii].Text.Length - 1) == @"\")
+				if (TrNdCol[ii].Text.Substring(TrNdCol[ii].Text.Length - 1) == @"\" || TrNdCol[ii].Parent == null)
 				{
 					if (TrNdCol[ii].Nodes != null && TrNdCol[ii].Nodes.Count >= 1)
 					{
@@ -928,8 +935,9 @@ namespace DocGeneClassLib1
 				_bDoubleClicked = false;
 			}
 			// Grandchildren are only loaded for expansions begun by a mouse press; programmatic
-			// Expand calls pass through without disk access.
-			if (this.treeViewInitialFlag == false)     //Click Down Downで呼ばれる以下の処理が殆ど、防げる
+			// Expand calls pass through without disk access. Mono's TreeView expands in its own
+			// MouseDown handler, before selectTreeView_MouseDown sets the flag, so a held button counts too.
+			if (this.treeViewInitialFlag == false && Control.MouseButtons == MouseButtons.None)     //Click Down Downで呼ばれる以下の処理が殆ど、防げる
 			{
 				return;
 			}

@@ -45,7 +45,7 @@ namespace DocGeneClassLib1
         /// <summary>
         /// Points at the current entry of _NodeTextHistory.
         /// </summary>
-        int NodeTextHistoryIndex = 0;
+        public int NodeTextHistoryIndex = 0;
 
         public string[] get_NodeTextHistoryArray()
         {

@@ -114,7 +114,7 @@ namespace DocGeneClassLib1
                 //Output Text History
                 textWriter.WriteAttributeString(XmlNodeTextHistoryIndexAtt, node.NodeTextHistoryIndex.ToString());
                 string[] textHistoryArray;
-                textHistoryArray = node.NodeTextHistoryArray;
+                textHistoryArray = node.get_NodeTextHistoryArray();
                 // History entries are written as child elements in array order. The reader appends
                 // them in the same order, so their positions are kept.
                 foreach (string textHistory in textHistoryArray)
@@ -383,7 +383,7 @@ namespace DocGeneClassLib1
                             // With no history yet, the index is reset to -1 so the first entry
                             // lands at 0. For example, three entries go to 0, 1 and 2, whatever
                             // index the attribute carried.
-                            if (TNode.NodeTextHistoryCount == 0)
+                            if (TNode.get_NodeTextHistoryCount() == 0)
                             {
                                 TNode.NodeTextHistoryIndex = -1;
                             }
@@ -515,7 +515,7 @@ namespace DocGeneClassLib1
                         else if ((tReader.Name == XmlTextHistoryTag) && (TChildNode != null))
                         {
                             tReader.MoveToAttribute(XmlNodeTextAtt);
-                            if (TChildNode.NodeTextHistoryCount == 0)
+                            if (TChildNode.get_NodeTextHistoryCount() == 0)
                             {
                                 TChildNode.NodeTextHistoryIndex = -1;
                             }
@@ -624,7 +624,7 @@ namespace DocGeneClassLib1
                         else if ((tReader.Name == XmlTextHistoryTag) && (TNode != null))
                         {
                             tReader.MoveToAttribute(XmlNodeTextAtt);
-                            if (TNode.NodeTextHistoryCount == 0)
+                            if (TNode.get_NodeTextHistoryCount() == 0)
                             {
                                 TNode.NodeTextHistoryIndex = -1;
                             }
@@ -737,7 +737,7 @@ namespace DocGeneClassLib1
                         else if ((tReader.Name == XmlTextHistoryTag) && (TChildNode != null))
                         {
                             tReader.MoveToAttribute(XmlNodeTextAtt);
-                            if (TChildNode.NodeTextHistoryCount == 0)
+                            if (TChildNode.get_NodeTextHistoryCount() == 0)
                             {
                                 TChildNode.NodeTextHistoryIndex = -1;
                             }
