@@ -380,16 +380,9 @@ namespace DocGeneClassLib1
                         else if ((tReader.Name == XmlTextHistoryTag) && (TNode != null))
                         {
                             tReader.MoveToAttribute(XmlNodeTextAtt);
-                            // With no history yet, the index is reset to -1 so the first entry
-                            // lands at 0. For example, three entries go to 0, 1 and 2, whatever
-                            // index the attribute carried.
-                            if (TNode.get_NodeTextHistoryCount() == 0)
-                            {
-                                TNode.NodeTextHistoryIndex = -1;
-                            }
                             // Uses TNode, the most recently created node. That works because each
                             // history element comes before that node's child nodes.
-                            TNode.set_TextHistory(tReader.Value, TNode.NodeTextHistoryIndex + 1);
+                            AddTextHistory(TNode, tReader.Value);
                         }
                     }
                     //Node Setting2                   
@@ -515,11 +508,7 @@ namespace DocGeneClassLib1
                         else if ((tReader.Name == XmlTextHistoryTag) && (TChildNode != null))
                         {
                             tReader.MoveToAttribute(XmlNodeTextAtt);
-                            if (TChildNode.get_NodeTextHistoryCount() == 0)
-                            {
-                                TChildNode.NodeTextHistoryIndex = -1;
-                            }
-                            TChildNode.set_TextHistory(tReader.Value, TChildNode.NodeTextHistoryIndex + 1);
+                            AddTextHistory(TChildNode, tReader.Value);
                         }
                     }
                     //Node Setting2                   
@@ -824,10 +813,16 @@ namespace DocGeneClassLib1
             }
             else if (propertyName == XmlNodeTextHistoryIndexAtt)
             {
-                // On load this is normally overwritten, because the first history entry resets the
-                // index to -1 before counting up.
                 vnode.NodeTextHistoryIndex = int.Parse(value);
             }
+        }
+
+        // Appends a loaded history entry; the index stays as the TextHistoryIndex attribute set it.
+        private static void AddTextHistory(ValueTreeNode vnode, string text)
+        {
+            int index = vnode.NodeTextHistoryIndex;
+            vnode.set_TextHistory(text, vnode.get_NodeTextHistoryCount());
+            vnode.NodeTextHistoryIndex = index;
         }
         #endregion
 
