@@ -107,10 +107,7 @@ namespace DocGeneClassLib1
             EndNode = vtnode;
         }
     }
-}
 
-namespace DocGeneClassLib1
-{
     public enum PathFileDataType { DRIVE, DIR, FILE }
 
     public enum WriteMode { }

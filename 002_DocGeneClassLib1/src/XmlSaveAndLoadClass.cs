@@ -613,11 +613,7 @@ namespace DocGeneClassLib1
                         else if ((tReader.Name == XmlTextHistoryTag) && (TNode != null))
                         {
                             tReader.MoveToAttribute(XmlNodeTextAtt);
-                            if (TNode.get_NodeTextHistoryCount() == 0)
-                            {
-                                TNode.NodeTextHistoryIndex = -1;
-                            }
-                            TNode.set_TextHistory(tReader.Value, TNode.NodeTextHistoryIndex + 1);
+                            AddTextHistory(TNode, tReader.Value);
                         }
                     }
                     //Node Setting2                   
@@ -726,11 +722,7 @@ namespace DocGeneClassLib1
                         else if ((tReader.Name == XmlTextHistoryTag) && (TChildNode != null))
                         {
                             tReader.MoveToAttribute(XmlNodeTextAtt);
-                            if (TChildNode.get_NodeTextHistoryCount() == 0)
-                            {
-                                TChildNode.NodeTextHistoryIndex = -1;
-                            }
-                            TChildNode.set_TextHistory(tReader.Value, TChildNode.NodeTextHistoryIndex + 1);
+                            AddTextHistory(TChildNode, tReader.Value);
                         }
                     }
                     //Node Setting2                   
