@@ -434,6 +434,7 @@ namespace DocGeneClassLib1
 		}
 		public TreeNode getTreeViewNodeAddress(string TreeNodeFullPath)
 		{
+			TreeNodeFullPath = splitDriveName(TreeNodeFullPath, @"\\");
 			// Trailing backslashes are trimmed so the last split part is the final name.
 			// TreeNode.FullPath joins texts that already end in "\" with another "\", so "\\" is
 			// the real separator, e.g. "C:\\Windows\\a.txt" splits into "C:", "Windows", "a.txt".
@@ -641,7 +642,7 @@ namespace DocGeneClassLib1
 			for (int i = 0; i < checkOnList.Count; i++)
 			{
 				bool isLastYen = false;
-				string nodesChkFullPath = (string)checkOnList[i];
+				string nodesChkFullPath = splitDriveName((string)checkOnList[i], @"\");
 				// A trailing "\" means the last part is a folder and keeps its backslash, e.g.
 				// "C:\Windows\a.txt" becomes "C:\", "Windows\", "a.txt".
 				if (nodesChkFullPath.EndsWith(@"\"))
@@ -686,7 +687,7 @@ namespace DocGeneClassLib1
 			int retInt = 0;
 			for (int i = 0; i < expandList.Count; i++)
 			{
-				string nodesChkFullPath = (string)expandList[i];
+				string nodesChkFullPath = splitDriveName((string)expandList[i], @"\");
 				string[] str2 = nodesChkFullPath.Split('\\');
 				if (str2.Length < 1)
 				{
@@ -769,6 +770,21 @@ namespace DocGeneClassLib1
 			return null;
 		}
 		/// <summary>
+		/// Mono names a drive "/", without the "\" of "C:\", so its paths run on into the next part;
+		/// the separator is put back after the drive name, and a drive matches with a "\" added.
+		/// </summary>
+		private string splitDriveName(string path, string separator)
+		{
+			foreach (TreeNode drive in this.selectTreeView.Nodes)
+			{
+				if (!drive.Text.EndsWith(@"\") && path.StartsWith(drive.Text))
+				{
+					return drive.Text + separator + path.Substring(drive.Text.Length).TrimStart('\\');
+				}
+			}
+			return path;
+		}
+		/// <summary>
 		/// Returns the first exact, case-sensitive text match, or -1.
 		/// </summary>
 		private int getIndexNodes(TreeNodeCollection tNodes, string nText)
@@ -776,7 +792,7 @@ namespace DocGeneClassLib1
 			int idx = 0;
 			for (; idx < tNodes.Count; idx++)
 			{
-				if (nText.Equals(tNodes[idx].Text))
+				if (nText.Equals(tNodes[idx].Text) || (tNodes[idx].Parent == null && nText.Equals(tNodes[idx].Text + @"\")))
 				{
 					break;
 				}

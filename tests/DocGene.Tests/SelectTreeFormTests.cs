@@ -35,6 +35,11 @@ namespace DocGene.Tests
                 TreeNode docs = TestEnv.Browse(select, env.Docs);
                 Assert.Equal(new[] { "sub", "a.txt", "d.log" }, docs.Nodes.Cast<TreeNode>().Select(n => n.Text.Trim('/', '\\')));
                 Assert.Equal("b.rtf", TestEnv.Child(docs, "sub").Nodes[0].Text.Trim('/'));
+
+                File.WriteAllText(Path.Combine(env.Docs, "e.txt"), "");
+                docs.TreeView.SelectedNode = docs;
+                Ui.Click(select, "reNewFolderToolStripMenuItem_Click");
+                Assert.Contains("e.txt", docs.Nodes.Cast<TreeNode>().Select(n => n.Text.Trim('/')));
             }
         }
 
@@ -45,12 +50,16 @@ namespace DocGene.Tests
             {
                 SettingForm form = env.OpenSettingForm();
                 SelectTreeForm select = env.OpenSelectTreeForm(form);
-                TestEnv.Browse(select, env.Docs);
+                TestEnv.Child(TestEnv.Browse(select, env.Docs), "a.txt").Checked = true;
                 Ui.Answer(() => Ui.Click(select, "addExpToolStripMenuItem_Click"), d => Ui.Type(d, "*.png"));
-                TreeNode docs = TestEnv.Browse(select, env.Docs);
-                docs.TreeView.SelectedNode = docs;
-                Ui.Click(select, "reNewFolderToolStripMenuItem_Click");
+                TreeNode docs = Ui.Get<TreeView>(select, "selectTreeView").Nodes[0];
+                foreach (string part in env.Docs.Split(new[] { '/' }, System.StringSplitOptions.RemoveEmptyEntries))
+                {
+                    Assert.True(docs.IsExpanded);
+                    docs = TestEnv.Child(docs, part);
+                }
                 Assert.Equal(new[] { "sub", "a.txt", "d.log", "c.png" }, docs.Nodes.Cast<TreeNode>().Select(n => n.Text.Trim('/', '\\')));
+                Assert.True(TestEnv.Child(docs, "a.txt").Checked);
 
                 string message = Ui.Answer(() => Ui.Click(select, "addExpToolStripMenuItem_Click"),
                     d => Ui.Type(d, "*.png"), d => d.Close());
