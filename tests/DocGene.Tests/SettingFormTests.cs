@@ -122,7 +122,7 @@ namespace DocGene.Tests
                 env.WriteCheckedDocs(form);
                 string message = Generate(form, "", true);
                 Assert.Contains("OK", message);
-                Assert.False(Directory.Exists(Path.Combine(Environment.CurrentDirectory, "docs")));
+                Assert.DoesNotContain("生成終了", message);
             }
         }
 
