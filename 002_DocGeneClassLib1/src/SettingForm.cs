@@ -192,7 +192,7 @@ namespace DocGeneClassLib1
 			{
 				return folder;
 			}
-			return folder + @"\" + getNodeName(node);
+			return folder.TrimEnd('\\', '/') + @"\" + getNodeName(node);
 		}
 
 		/// <summary>
@@ -249,7 +249,7 @@ namespace DocGeneClassLib1
 				string folder = getFolderPath(node.Parent);
 				try
 				{
-					PathFileDataClass pathFile = new PathFileDataClass(node.ReferencePath, folder + @"\" + getNodeName(node), node);
+					PathFileDataClass pathFile = new PathFileDataClass(node.ReferencePath, folder.TrimEnd('\\', '/') + @"\" + getNodeName(node), node);
 					if (pathFile.PathFileType == PathFileDataType.DIR)
 					{
 						Directory.CreateDirectory(pathFile.OutputPathFile);

@@ -80,10 +80,10 @@ namespace DocGene.Tests
             {
                 SettingForm form = env.OpenSettingForm();
                 env.WriteCheckedDocs(form);
-                Generate(form, env.Output, true);
+                Generate(form, env.Output + "/", true);
                 string folder = Path.Combine(env.Output, "docs");
                 string top = folder.Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries)[0];
-                Assert.Equal("P1=docs C1=docs F1=" + top + " R1=docs SFN=a Z=ａ" + Environment.NewLine,
+                Assert.Equal("P1=docs C1=docs F1=" + top + " R1=docs SFN=a Z=ａ SFP=" + env.Output + @"\docs\a.txt" + Environment.NewLine,
                     File.ReadAllText(Path.Combine(folder, "a.txt"), Encoding.GetEncoding("Shift_JIS")));
                 Assert.Contains("Name b parent sub", File.ReadAllText(Path.Combine(folder, "sub", "b.rtf")));
 

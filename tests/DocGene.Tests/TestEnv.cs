@@ -26,7 +26,7 @@ namespace DocGene.Tests
             Directory.CreateDirectory(Data);
             Directory.CreateDirectory(Path.Combine(Docs, "sub"));
             File.WriteAllText(Path.Combine(Docs, "a.txt"),
-                "P1=@@P1@@ C1=@@C1@@ F1=@@F1@@ R1=@@R1@@ SFN=@@SFN@@ Z=＠＠ＳＦＮ＠＠\r\n", Encoding.GetEncoding("Shift_JIS"));
+                "P1=@@P1@@ C1=@@C1@@ F1=@@F1@@ R1=@@R1@@ SFN=@@SFN@@ Z=＠＠ＳＦＮ＠＠ SFP=@@SFP@@\r\n", Encoding.GetEncoding("Shift_JIS"));
             File.WriteAllText(Path.Combine(Docs, "sub", "b.rtf"), "{\\rtf1\\ansi Name @@SFN@@ parent @@P1@@\\par}");
             File.WriteAllText(Path.Combine(Docs, "c.png"), "");
             File.WriteAllText(Path.Combine(Docs, "d.log"), "log");
