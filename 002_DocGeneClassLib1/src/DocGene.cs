@@ -37,11 +37,10 @@ namespace DocGeneClassLib1
             //Serilized Class setting
             XmlSerializer mySerializer = new XmlSerializer(typeof(DocGeneSettings));
 
-            // The writer is closed only on success; if Serialize throws, the file handle stays
-            // open until finalization.
-            StreamWriter mySW = new StreamWriter(myFileName);
-            mySerializer.Serialize(mySW, this);
-            mySW.Close();
+            using (StreamWriter mySW = new StreamWriter(myFileName))
+            {
+                mySerializer.Serialize(mySW, this);
+            }
         }
     }
 
@@ -76,9 +75,10 @@ namespace DocGeneClassLib1
         {
             //Serilized Class setting
             XmlSerializer mySerializer = new XmlSerializer(typeof(DocGeneNodeSettings));
-            StreamWriter writer = new StreamWriter(myFileName);
-            mySerializer.Serialize(writer, this);
-            writer.Close();
+            using (StreamWriter writer = new StreamWriter(myFileName))
+            {
+                mySerializer.Serialize(writer, this);
+            }
         }
     }
 }

@@ -16,8 +16,8 @@ namespace DocGeneClassLib1
         //set c1 = CreateObject("OneSetDocgenerator")
         public Docgenerator()
         {
-            // The constructor itself shows the modal dialog and returns only once it closes; any
-            // exception from the dialog is swallowed.
+            // The constructor itself shows the modal dialog and returns only once it closes; an
+            // exception from the dialog is shown in a message.
             SettingForm form = new SettingForm();
             try
             {
@@ -26,8 +26,9 @@ namespace DocGeneClassLib1
             catch (ObjectDisposedException)
             {
             }
-            catch (Exception)
+            catch (Exception ex)
             {//Some exception occurs
+                MessageBox.Show(ex.Message);
             }
         }
     }

@@ -110,19 +110,19 @@ namespace DocGeneClassLib1
           switch (ext) // 拡張子
           {
               case ".txt": // テキスト
-                  txtWordChange(targetFileAllPath, replaceDic);
+                  ret = txtWordChange(targetFileAllPath, replaceDic) == 0;
                   break;
 
               case ".doc": // ワード
-                  docWordChange(targetFileAllPath, replaceDic);
+                  ret = docWordChange(targetFileAllPath, replaceDic) == 0;
                   break;
 
               case ".docx": // ワード
-                  docWordChange(targetFileAllPath, replaceDic);
+                  ret = docWordChange(targetFileAllPath, replaceDic) == 0;
                   break;
 
               case ".rtf": // ワード
-                  docWordChange(targetFileAllPath, replaceDic);
+                  ret = docWordChange(targetFileAllPath, replaceDic) == 0;
                   break;
 
               default:
@@ -282,6 +282,7 @@ namespace DocGeneClassLib1
             }
             catch
             {
+                ret = -1;
             }
             finally
             {

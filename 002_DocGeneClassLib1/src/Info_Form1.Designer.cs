@@ -110,13 +110,14 @@ namespace DocGeneClassLib1
                 {
                     Application.DoEvents();
                 }
+                Timer1.Dispose();
 
                 this.Close();
             }
 
-            private static bool showFlag;
+            private bool showFlag;
 
-            private static void OnTimedEvent(object source, System.Timers.ElapsedEventArgs e)
+            private void OnTimedEvent(object source, System.Timers.ElapsedEventArgs e)
             {
                 showFlag = true;
             }

@@ -16,9 +16,9 @@ namespace DocGeneClassLib1
                 {
                     if (_OutputPathFile.Contains("."))
                     {
-                        // Takes everything from the first dot, so "a.tar.gz" gives ".tar.gz" and
-                        // "dir.v2\\f" gives ".v2\\f".
-                        OutputExtention = _OutputPathFile.Substring(_OutputPathFile.IndexOf("."), _OutputPathFile.Length - _OutputPathFile.IndexOf("."));
+                        // Takes the file name's last dot on, so "a.tar.gz" gives ".gz" and
+                        // "dir.v2\\f" gives "".
+                        OutputExtention = System.IO.Path.GetExtension(_OutputPathFile.Replace("\\", "/"));
                     }
                     else
                     {
@@ -45,8 +45,8 @@ namespace DocGeneClassLib1
             set
             {
                 // Collapses doubled backslashes first, so "C:\\\\dir\\\\" is classified as a
-                // folder like "C:\\dir\\".
-                _OriginalPathFile = value.Replace("\\\\", "\\");
+                // folder like "C:\\dir\\"; the leading pair of a share path "\\\\server" is kept.
+                _OriginalPathFile = (value.StartsWith("\\\\") ? "\\" : "") + value.Replace("\\\\", "\\");
 
                 // A drive check comes before the folder check because "C:\\" also ends with a
                 // backslash.
@@ -66,7 +66,7 @@ namespace DocGeneClassLib1
 
                     if (_OriginalPathFile.Contains("."))
                     {
-                        OriginalExtention = _OriginalPathFile.Substring(_OriginalPathFile.IndexOf("."), _OriginalPathFile.Length - _OriginalPathFile.IndexOf("."));
+                        OriginalExtention = System.IO.Path.GetExtension(_OriginalPathFile.Replace("\\", "/"));
                     }
                     else
                     {

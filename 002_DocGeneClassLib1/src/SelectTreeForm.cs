@@ -406,9 +406,8 @@ namespace DocGeneClassLib1
 						// expand marks appear without reading the disk on first click.
 						this.setTreeItem(ref nwTrndC2, newDrive, Directory.EnumerateDirectories, new System.Drawing.Font("MS ゴシック", 10.0f, System.Drawing.FontStyle.Underline | System.Drawing.FontStyle.Bold), "\\");
 						this.setChildAndChildChildNode(addNode, nwTrndC2);
-						// Files of the drive root go into nwTrndC2 after its nodes were already
-						// moved, so they do not reach addNode here.
-						this.setTreeItem(ref nwTrndC2, newDrive, Directory.EnumerateFiles, new System.Drawing.Font("MS ゴシック", 10.0f, System.Drawing.FontStyle.Regular), "");
+						// Files of the drive root go straight into addNode, after its folders.
+						this.setTreeItem(ref addNode, newDrive, Directory.EnumerateFiles, new System.Drawing.Font("MS ゴシック", 10.0f, System.Drawing.FontStyle.Regular), "");
 
 						addNode.Expand();
 

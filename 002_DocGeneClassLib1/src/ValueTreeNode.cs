@@ -183,7 +183,7 @@ namespace DocGeneClassLib1
             this.Nodes.Clear();
             for (int i = 0; i < trn.Nodes.Count; i++)
             {
-                Nodes.Add(trn.Nodes[i]);
+                Nodes.Add((System.Windows.Forms.TreeNode)trn.Nodes[i].Clone());
             }
 
         }

@@ -116,13 +116,14 @@ namespace DocGeneClassLib1
               EnvDt = (EnvData)xmlSer.Deserialize(sr);
 
               // A missing element deserializes as null, which becomes "". A stored empty path asks
-              // for a folder again.
-              if (EnvDt == null || EnvDt.XmlDataPath == "") SaveEnv(); // 項目が空なら入力を求める  
+              // for a folder again; the reader is closed first so that SaveEnv can write the file.
+              if (EnvDt == null || EnvDt.XmlDataPath == "") { sr.Close(); sr = null; SaveEnv(); } // 項目が空なら入力を求める  
               else if (EnvDt.XmlDataPath == null) EnvDt.XmlDataPath = "";   // ヌルのとき空白に  
 
           }
           catch (Exception) // 読み込みエラーの時は、ファイルの更新なし
           {
+              if (EnvDt.XmlDataPath == null) EnvDt.XmlDataPath = "";   // ヌルのとき空白に
           }
           finally
           {// 、読み込みを終了する

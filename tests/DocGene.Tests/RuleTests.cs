@@ -39,8 +39,11 @@ namespace DocGene.Tests
             Assert.Null(dir.OutputExtention);
             PathFileDataClass file = new PathFileDataClass(@"C:\docs\a.tar.gz", @"D:\out\a.tar.gz", null);
             Assert.Equal(PathFileDataType.FILE, file.PathFileType);
-            Assert.Equal(".tar.gz", file.OriginalExtention);
-            Assert.Equal(".tar.gz", file.OutputExtention);
+            Assert.Equal(".gz", file.OriginalExtention);
+            Assert.Equal(".gz", file.OutputExtention);
+            PathFileDataClass plain = new PathFileDataClass(@"C:\docs.v2\readme", @"D:\out.v2\readme", null);
+            Assert.Equal("", plain.OriginalExtention);
+            Assert.Equal("", plain.OutputExtention);
         }
 
         [Fact]

@@ -20,6 +20,14 @@ namespace DocGene.Tests
                 form.Location = new Point(40, 30);
                 form.Close();
                 Assert.Equal(new Point(40, 30), DocGeneClassLib1.Properties.Settings.Default.InitialLocation);
+
+                File.WriteAllText(env.EnvFile, "<EnvData><XmlDataPath></XmlDataPath></EnvData>");
+                Ui.Answer(() => env.OpenSettingForm(), opened => { }, d =>
+                {
+                    Ui.Get<FolderBrowserDialog>(d, "owner").SelectedPath = env.Root;
+                    d.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick();
+                });
+                Assert.Contains("<XmlDataPath>" + env.Root + "</XmlDataPath>", File.ReadAllText(env.EnvFile));
             }
         }
 
@@ -28,8 +36,12 @@ namespace DocGene.Tests
         {
             using (TestEnv env = new TestEnv())
             {
+                string rootFile = Path.Combine(Path.GetPathRoot(env.Root), Path.GetFileName(env.Root) + ".txt");
+                File.WriteAllText(rootFile, "");
                 SettingForm form = env.OpenSettingForm();
                 SelectTreeForm select = env.OpenSelectTreeForm(form);
+                File.Delete(rootFile);
+                Assert.Contains(Path.GetFileName(rootFile), Ui.Get<TreeView>(select, "selectTreeView").Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text.Trim('/')));
                 Assert.Same(select, env.OpenSelectTreeForm(form));
                 Assert.Same(form, select.Owner);
                 TreeNode docs = TestEnv.Browse(select, env.Docs);

@@ -14,7 +14,7 @@ namespace DocGene.Tests
     sealed class TestEnv : IDisposable
     {
         public readonly string Root, Data, Docs, Output;
-        readonly string envFile;
+        public readonly string EnvFile;
         readonly string savedEnv;
 
         public TestEnv()
@@ -31,10 +31,10 @@ namespace DocGene.Tests
             File.WriteAllText(Path.Combine(Docs, "c.png"), "");
             File.WriteAllText(Path.Combine(Docs, "d.log"), "log");
 
-            envFile = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "OneSet", "OneSetInfo.xml");
-            savedEnv = File.Exists(envFile) ? File.ReadAllText(envFile) : null;
-            Directory.CreateDirectory(Path.GetDirectoryName(envFile));
-            File.WriteAllText(envFile, "<EnvData><XmlDataPath>" + Data + "</XmlDataPath></EnvData>");
+            EnvFile = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "OneSet", "OneSetInfo.xml");
+            savedEnv = File.Exists(EnvFile) ? File.ReadAllText(EnvFile) : null;
+            Directory.CreateDirectory(Path.GetDirectoryName(EnvFile));
+            File.WriteAllText(EnvFile, "<EnvData><XmlDataPath>" + Data + "</XmlDataPath></EnvData>");
         }
 
         public SettingForm OpenSettingForm()
@@ -93,8 +93,8 @@ namespace DocGene.Tests
         public void Dispose()
         {
             foreach (Form form in Application.OpenForms.Cast<Form>().ToArray()) form.Close();
-            if (savedEnv == null) File.Delete(envFile);
-            else File.WriteAllText(envFile, savedEnv);
+            if (savedEnv == null) File.Delete(EnvFile);
+            else File.WriteAllText(EnvFile, savedEnv);
             Directory.Delete(Root, true);
         }
     }
